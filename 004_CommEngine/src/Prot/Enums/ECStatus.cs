@@ -1,0 +1,92 @@
+namespace Prot.Enums
+{
+    /// <summary>
+    /// The enum runs 0, 1, 2 and so on, while the comments give the negative INT16 wire codes; the
+    /// wire code is the negated enum value, e.g. CSTATUS_TIMEOUT is 3 here and -3 on the wire.
+    /// Order must be kept.
+    /// </summary>
+    public enum ECStatus
+    {
+        CSTATUS_OK, //((INT16)0)
+        CSTATUS_FAIL, //((INT16)-1)
+        CSTATUS_CANCELED, //((INT16)-2)
+        CSTATUS_TIMEOUT, //((INT16)-3)
+        CSTATUS_PARAM_ERROR, //((INT16)-4)
+        CSTATUS_DUPLICATE, //((INT16)-5)
+        CSTATUS_ALREADY_CONNECTED, //((INT16)-6)
+        CSTATUS_NOT_CONNECTED, //((INT16)-7)
+        CSTATUS_NOT_DISCONNECTED, //((INT16)-8)
+        CSTATUS_PROTOCOL_ERROR, //((INT16)-9)
+        CSTATUS_CONNECTION_FAIL, //((INT16)-10)
+        CSTATUS_HTTP_ERROR, //((INT16)-11)		
+        CSTATUS_CREDENTIAL_ERROR,//((INT16)-12)
+        CSTATUS_TTL_EXPIRED, //((INT16)-13)
+        CSTATUS_DESTENATION_UNREACHABLE, //((INT16)-14)
+        CSTATUS_ALREADY_OWNER, //((INT16)-15)
+        CSTATUS_NOT_OWNER, //((INT16)-16)
+        CSTATUS_WRONG_ANSWER, //((INT16)-17)
+        CSTATUS_USER_DOES_NOT_EXIST, //((INT16)-18)
+        CSTATUS_UNKNOWN_AP_MODEL, //((INT16)-19)
+        CSTATUS_SERVER_ERROR, //((INT16)-20)
+        CSTATUS_SCAN_ERROR, //((INT16)-21)
+        CSTATUS_TRANSACTION_CALL_ERROR, //((INT16)-22)
+        CSTATUS_USER_ACCESS_ERROR, //((INT16)-23)
+        CSTATUS_USER_LOGIN_ERROR, //((INT16)-24)
+        CSTATUS_USER_CONNECT_ERROR, //((INT16)-25)
+        CSTATUS_TOPOLOGY_RES_ERROR, //((INT16)-26)
+        CSTATUS_PWD_RETRIEVE_ERROR, //((INT16)-27)
+        CSTATUS_PWD_CHALLENGE_ERROR, //((INT16)-28)
+        CSTATUS_NO_MORE_APS, //((INT16)-29)
+        CSTATUS_RECEIVE_ERROR, //((INT16)-30) received data different from expected
+        CSTATUS_WRONG_VERSION, //((INT16)-31)
+        CSTATUS_WRONG_SSID, //((INT16)-32)
+        CSTATUS_WRONG_WPA, //((INT16)-33)
+        CSTATUS_SET_STATIC_IP_ERROR, //((INT16) -34)
+        CSTATUS_DRIVER_ERROR, //((INT16)-35)
+        CSTATUS_WILL_REGISTER_LATER, //((INT16)-36)
+        CSTATUS_NOT_INITIALIZED, //((INT16)-37)
+        CSTATUS_USER_DOES_NOT_EXIST_LOGIN_AS_GUEST, //((INT16)-38)
+        CSTATUS_FAILED_BECAUSE_CAPTIVE_PORTAL, //((INT16)-39)
+        CSTATUS_PWD_RETRIEVE_SUCCESS, //((INT16)-40)
+        CSTATUS_AP_NOT_CONNECTED, //((INT16)-41)
+        CSTATUS_SERVER_DISCONNECTION, //((INT16)-42)
+        CSTATUS_OK_WITH_DIFFERENT_BSSID, //((INT16)-43) in case of changed BSSID after local connection establishment
+        /// <summary>
+        /// Keeps slot 44 so that later codes stay aligned.
+        /// </summary>
+        CSTATUS_DUMMY_DUMMY_DUMMY, //((INT16)-44)
+        CSTATUS_ENCRYPTED, //((INT16)-45)
+        CSTATUS_CONNECTION_STATUS_UNINITIALIZE, //((INT16)-46)
+        CSTATUS_CONNECTION_STATUS_USED_DHCP, //((INT16)-47)
+        CSTATUS_CONNECT_TIMEOUT, //((INT16)-48)
+        CSTATUS_NOT_CCMP_PACKET, //((INT16)-49)
+        CSTATUS_NOT_CAP_PACKET, //((INT16)-50)
+        CSTATUS_F1_CONNECT_FAIL_DISCONNECT, //((INT16)-51)
+        CSTATUS_F1_CONNECT_FAIL_DELETE_PROFILE, //((INT16)-52)
+        CSTATUS_F1_CONNECT_FAIL_WAIT_FOR_DISCONNECT, //((INT16)-53)
+        CSTATUS_F1_CONNECT_FAIL_SET_TEMP_PROFILE, //((INT16)-54)
+        CSTATUS_F1_CONNECT_FAIL_CONNECT, //((INT16)-55)
+        CSTATUS_WZC_BUSY, //((INT16)-56)
+        CSTATUS_WZC_FAIL, //((INT16)-57)
+        CSTATUS_WZC_FAIL_SET, //((INT16)-58)
+        CSTATUS_WZC_FAIL_QUERY, //((INT16)-59)
+        CSTATUS_WZC_FAIL_REFRESH, //((INT16)-60)
+        CSTATUS_WZC_BUSY_PROFILE, //((INT16)-61)
+        CSTATUS_WZC_FAIL_QUERY_PROFILE, //((INT16)-62)
+        CSTATUS_WZC_FAIL_PROFILE_ALLOC, //((INT16)-63)
+        CSTATUS_WZC_FAIL_PROFILE_8021X_FLAG, //((INT16)-64)
+        CSTATUS_SERVICE_OP_ACCESS_DENIED, //((INT16)-65)
+        CSTATUS_WZC_NO_SUCH_SERVICE, //((INT16)-66)
+        CSTATUS_WZC_NOT_RUNNING, //((INT16)-67)
+        CSTATUS_NO_WIRELESS_ADAPTERS, //((INT16)-68)
+        CSTATUS_OK_WZC_STARTED, //((INT16)-69)
+        CSTATUS_DESIRED_ADAPTOR_NOT_MANAGED_BY_WZC, //((INT16)-70)
+        CSTATUS_DRIVER_VERSION_NOT_CORRECT, //((INT16)-71)
+        CSTATUS_FAIL_TO_REGISTER_CALLBACK, //((INT16)-72)
+        CSTATUS_EMAIL_ALREADY_USED, //(int)(-73)
+        /// <summary>
+        /// The last member; new codes go after it.
+        /// </summary>
+        CSTATUS_DONE, //-74
+    }
+}

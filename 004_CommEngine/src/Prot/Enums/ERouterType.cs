@@ -1,0 +1,12 @@
+namespace Prot.Enums
+{
+    public enum ERouterType
+    {
+        /// <summary>
+        /// Positional values from 0.
+        /// </summary>
+        eNetwork,
+        eAdHoc,
+        eUnKnownNetwork
+    }
+}
