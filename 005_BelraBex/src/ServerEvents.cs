@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using Util;
 using Prot;
+using Enums = Prot.Enums;
 using EventWaitHandle = Util.EventWaitHandle;
 using EventResetMode = Util.EventResetMode;
 

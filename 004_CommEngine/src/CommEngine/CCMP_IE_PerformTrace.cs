@@ -1,6 +1,5 @@
 using Util;
 using SolveTo;
-using Util.Objects;
 
 namespace CommEngine
 {

@@ -1,5 +1,4 @@
 using Util;
-using Util.Objects;
 using SolveTo;
 
 namespace CommEngine

@@ -1,7 +1,6 @@
 using System;
 
 using Prot.Enums;
-using Prot.Consts;
 
 using Util;
 

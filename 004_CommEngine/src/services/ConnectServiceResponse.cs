@@ -1,9 +1,7 @@
-using Util.Net;
 using Util;
 using SolveTo;
 using Prot;
 using Prot.Enums;
-using Util.Diagnostic;
 using CommEngine;
 
 namespace services

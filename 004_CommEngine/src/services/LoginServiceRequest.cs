@@ -1,10 +1,8 @@
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using Util.Net;
 using SolveTo;
 using Prot;
 using Prot.Enums;
-using Util.Diagnostic;
 using System.Xml.Schema;
 using CommEngine;
 

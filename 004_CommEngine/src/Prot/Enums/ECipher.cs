@@ -6,6 +6,7 @@ namespace Prot.Enums
     public enum ECipher : byte
     {
         NONE, //((BYTE)0)
+        NO_ENCRYPTION = NONE,
         ENCRYPTED, //((BYTE)1)
         WEP, //((BYTE)2) // from version 2 only WEP is available
         WPA, //((BYTE)3) // from version 3 only WPA is available
