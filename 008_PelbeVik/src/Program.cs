@@ -85,6 +85,8 @@ namespace PelbeVik
 
         private static void ConvertRenToLnk(DirectoryInfo trgDir)
         {
+            // A folder just moved here was looked at before the move; look again.
+            trgDir.Refresh();
             if (trgDir.Exists)
             {
                 FileInfo[] files = trgDir.GetFiles("*.ren");

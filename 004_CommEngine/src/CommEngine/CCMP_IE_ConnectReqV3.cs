@@ -74,6 +74,16 @@ namespace CommEngine
 
 		#endregion	
 
+		#region MacAddr
+		/// <summary>
+		/// The joined AP's MAC, by which the server knows which AP the client joined.
+		/// </summary>
+		public SolveTo.CT_MacAddr MacAddr
+		{
+			get { return m_macAddr; }
+		}
+		#endregion
+
 		#region Constants
 
 		public readonly int SIZE;
