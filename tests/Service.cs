@@ -35,6 +35,7 @@ namespace Tests
         private ServerEvents m_ServerEvents = new ServerEvents();
         private Process m_Server;
         private static int m_Writes;
+        private bool m_Listening;
 
         public Service(string _Devices, bool _WithServer)
         {
@@ -46,12 +47,23 @@ namespace Tests
             if (_WithServer)
             {
                 m_Server = Env.Start("TelteRexServer.exe", "18088 \"" + Globals.TelteRexPath("users.txt") + "\"");
-                m_Server.StandardOutput.ReadLine();
+                if (m_Server.StandardOutput.ReadLine() == null)
+                    throw new Exception("The server stand-in did not start");
             }
             Info.Init();
             Requests.Start();
+        }
+
+        /// <summary>
+        /// Listens to the service's events as a window does; a window of the test's own takes
+        /// them otherwise.
+        /// </summary>
+        public Service Listen()
+        {
+            m_Listening = true;
             m_Listner.RegisterClient(this, "test", false);
             m_ServerEvents.RegisterClient(this, "test");
+            return this;
         }
 
         public void WriteDevices(string _Devices)
@@ -115,12 +127,22 @@ namespace Tests
 
         public void Dispose()
         {
-            m_Listner.UnregisterClient();
-            m_ServerEvents.UnregisterClient();
+            // A window the test left open stops listening as it closes.
+            ArrayList Open = new ArrayList(System.Windows.Forms.Application.OpenForms);
+            foreach (System.Windows.Forms.Form Window in Open)
+                Window.Close();
+            if (m_Listening)
+            {
+                m_Listner.UnregisterClient();
+                m_ServerEvents.UnregisterClient();
+            }
             KillProcess("TelteRexWD.exe");
             KillProcess("PelbeVik.exe");
             if (m_Server != null)
+            {
                 m_Server.Kill();
+                m_Server.WaitForExit();
+            }
         }
 
         #region IWiFiEvents

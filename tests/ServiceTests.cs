@@ -21,7 +21,7 @@ namespace Tests
         [Fact]
         public void ServiceRunsOnceMovesFirstLinksQuitsAndIsRestartedByTheWatchdog()
         {
-            using (Service Svc = new Service(Service.Devices, true))
+            using (Service Svc = new Service(Service.Devices, true).Listen())
             {
                 Directory.CreateDirectory(Globals.TelteRexDataPath(@"FirstLinks/Games"));
                 File.WriteAllText(Globals.TelteRexDataPath(@"FirstLinks/Games/Chess.ren"), "");
@@ -67,7 +67,7 @@ namespace Tests
         [Fact]
         public void ScanWritesListsAndTotalsAndAutoModeJoinsTheStrongestSpot()
         {
-            using (Service Svc = new Service(Service.Devices, true))
+            using (Service Svc = new Service(Service.Devices, true).Listen())
             {
                 Svc.StartService();
                 Assert.True(Svc.Saw("WiFiConnect"));
@@ -107,7 +107,7 @@ namespace Tests
         [Fact]
         public void RequestsFromTheWindowsAreAnswered()
         {
-            using (Service Svc = new Service(Service.Devices, false))
+            using (Service Svc = new Service(Service.Devices, false).Listen())
             {
                 Svc.StartService();
                 Assert.True(Svc.Saw("WiFiConnect"));
@@ -159,7 +159,7 @@ namespace Tests
         [Fact]
         public void GpsFixesAndLogLinesReachADebugListener()
         {
-            using (Service Svc = new Service(Service.Devices + "gps 32.5 34.25\n", true))
+            using (Service Svc = new Service(Service.Devices + "gps 32.5 34.25\n", true).Listen())
             {
                 BelraBex.SRVListner Debug = new BelraBex.SRVListner();
                 Log.Open(false);
@@ -184,7 +184,7 @@ namespace Tests
         [Fact]
         public void LoginResultsAndUsersOnTheSpot()
         {
-            using (Service Svc = new Service(Service.Devices, true))
+            using (Service Svc = new Service(Service.Devices, true).Listen())
             {
                 Svc.StartService();
                 Assert.True(Svc.Saw("TopologyRes 1"));

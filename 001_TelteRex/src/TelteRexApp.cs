@@ -14,7 +14,7 @@ namespace TelteRex
 				// Pocket PC gets the touch-screen form; every other platform gets the smartphone
 				// keypad form.
 				if (Util.PlatformDetecor.IsPocketPC())
-					Application.Run(new TelteRexPPCGui.TelteRexPPCForm());
+					Application.Run(new MeldeNia.TelteRexPPCForm());
 				else
 					Application.Run(new PelnoDor.TelteRexSmrtPhnFrm());
 			}

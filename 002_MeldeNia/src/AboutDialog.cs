@@ -1,6 +1,7 @@
 using System;
 
 using Prot;
+using Profs = Prot.Profs;
 using Util;
 using TelteRexGuiLogic;
 

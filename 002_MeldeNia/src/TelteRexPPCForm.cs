@@ -763,6 +763,8 @@ namespace MeldeNia
             m_APListMenu.Popup += new EventHandler(m_APListMenu_Popup);
             m_PicBoxWiFiOnOff.Click += new EventHandler(WiFiOnOff_Click);
             m_PicBoxAutoManual.Click += new EventHandler(AutoManual_Click);
+            m_PicBoxSlider.MouseDown += new MouseEventHandler(m_PicBoxSlider_MouseDown);
+            this.Load += new EventHandler(TelteRexForm_Load);
             // Only the "Turn Wi-Fi on" and "Ask for confirmation" buttons are hooked.
             // CheckedChanged fires on the button that loses its check as well as on the one that
             // gains it. Choosing "Do nothing" still raises the event through whichever of these

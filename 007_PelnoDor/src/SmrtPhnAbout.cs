@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TelteRexGuiLogic;
 using Prot;
+using Profs = Prot.Profs;
 
 namespace PelnoDor
 {

@@ -11,6 +11,16 @@ namespace PelnoDor
 		public SmrtPhnRadioBtn()
 		{
 		}
+
+		/// <summary>
+		/// Mono raises CheckStateChanged only when CheckState is set, not Checked, which is how
+		/// OptionsTab checks these; the form listens to CheckStateChanged.
+		/// </summary>
+		protected override void OnCheckedChanged(System.EventArgs e)
+		{
+			base.OnCheckedChanged(e);
+			OnCheckStateChanged(e);
+		}
 		#region ICheckAble Members
 
 

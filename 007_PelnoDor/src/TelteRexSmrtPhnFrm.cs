@@ -127,6 +127,7 @@ namespace PelnoDor
             // The picture boxes share their handlers with the matching Actions menu items, so
             // tapping and choosing from the menu do the same thing.
             m_HomeTb.PicBoxAutoManual.Click += new EventHandler(AutoManual_Click);
+            m_HomeTb.PicBoxSlider.MouseDown += new MouseEventHandler(m_PicBoxSlider_MouseDown);
 
             // OptionsTab
             m_OptionsTb.RdBtnAskConfirm.CheckStateChanged += new EventHandler(OnRadioBtnStrtup_Click);
