@@ -80,7 +80,7 @@ namespace Tests
                 Ctl<MenuItem>(Form, "m_MenuItemRepair").PerformClick();
                 Ctl<MenuItem>(Form, "m_MenuItmRefresh").PerformClick();
                 Assert.True(Gui.Pump(delegate { return File.ReadAllText(Globals.TelteRexDataPath("ServiceLog.txt")).Contains("Request Restart"); }, 10000));
-                Assert.Contains("Request RepairWiFi", File.ReadAllText(Globals.TelteRexDataPath("ServiceLog.txt")));
+                Assert.True(Gui.Pump(delegate { return File.ReadAllText(Globals.TelteRexDataPath("ServiceLog.txt")).Contains("Request RepairWiFi"); }, 10000));
                 Form.Close();
             }
         }
