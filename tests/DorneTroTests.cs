@@ -175,16 +175,18 @@ namespace Tests
         {
             using (Service Svc = new Service(Service.Devices, false))
             {
-                Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\PelbeVik");
-                string[] Values = { "HasWiFiCard", "WiFiCardInAS" };
-                int[] Set = { 0, 1 };
+                // The service finds no card, then the cradle, as it starts.
+                string[] Devices = { "ap Cafe 00-11-22-33-44-55 -48 open\n", Service.Devices + "cradle\n" };
                 string[] Said = { "Wifi not supported in this device.", "Please Connect USB cable." };
-                for (int i = 0; i < Values.Length; i++)
+                for (int i = 0; i < Devices.Length; i++)
                 {
-                    Key.SetValue("HasWiFiCard", 1);
-                    Key.SetValue(Values[i], Set[i]);
+                    Svc.WriteDevices(Devices[i]);
+                    Svc.StartService();
+                    Assert.True(Env.WaitFor(delegate { return !Svc.Info.HasWiFiCard || Svc.Info.WiFiCardInAS; }, 10000));
                     Assert.Equal(Said[i], MessageOfNewWindow());
                     Service.KillProcess("TelteRexWD.exe");
+                    Service.KillProcess("PelbeVik.exe");
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\PelbeVik").SetValue("HasWiFiCard", 1);
                 }
 
                 // The watchdog cannot be started.

@@ -13,9 +13,17 @@ namespace Tests
     {
         public static void CleanData()
         {
+            // The help pages the build put there stay.
             string Data = Globals.TelteRexPath("Data");
-            if (Directory.Exists(Data))
-                Directory.Delete(Data, true);
+            if (!Directory.Exists(Data))
+                return;
+            foreach (string Dir in Directory.GetDirectories(Data))
+            {
+                if (Path.GetFileName(Dir) != "help")
+                    Directory.Delete(Dir, true);
+            }
+            foreach (string File1 in Directory.GetFiles(Data))
+                File.Delete(File1);
         }
 
         public static Process Start(string _Program, string _Args)

@@ -88,8 +88,9 @@ namespace OneTouch
 
             m_AddObjectToListFunc = new AddObjectToListDlgt(AddObjectToListFunc);
 
-            // Started last in the constructor; the worker uses Invoke, so the control must exist
-            // before items arrive.
+            // Started last in the constructor; the worker uses Invoke, so the control's window
+            // must exist before items arrive.
+            CreateHandle();
             ActivateFillListThrd();
 
             TextBoxUrlName.Text = DefUrlName;
