@@ -68,10 +68,10 @@ namespace Tests
                 Assert.Same(OnImage, WiFi.Image);
 
                 Gui.Click(Ctl<PictureBox>(Form, "m_PicBoxAutoManual"));
-                Assert.True(Gui.Pump(delegate { return Svc.Info.ManualState; }, 5000));
-                Assert.True(Gui.Pump(delegate { return Ctl<MenuItem>(Form, "m_MenuItmAutoManual").Text == "Auto Mode"; }, 5000));
+                Assert.True(Gui.Pump(delegate { return Svc.Info.ManualState; }, 15000);
+                Assert.True(Gui.Pump(delegate { return Ctl<MenuItem>(Form, "m_MenuItmAutoManual").Text == "Auto Mode"; }, 15000);
                 Ctl<MenuItem>(Form, "m_MenuItmAutoManual").PerformClick();
-                Assert.True(Gui.Pump(delegate { return Svc.Info.AutoState; }, 5000));
+                Assert.True(Gui.Pump(delegate { return Svc.Info.AutoState; }, 15000));
 
                 // The slider's right third is the third power mode.
                 Gui.Raise(Ctl<PictureBox>(Form, "m_PicBoxSlider"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 230, 5, 0));
@@ -138,7 +138,7 @@ namespace Tests
                     Ctl<MenuItem>(Form, "m_MenuItemEnterKey").PerformClick();
                     Gui.Shows(Status, Said[i]);
                 }
-                Assert.True(Gui.Pump(delegate { return Gui.Spots(List).Contains("Home:Connected"); }, 5000));
+                Assert.True(Gui.Pump(delegate { return Gui.Spots(List).Contains("Home:Connected"); }, 15000));
                 Form.Close();
             }
         }

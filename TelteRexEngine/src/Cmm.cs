@@ -107,6 +107,7 @@ namespace TelteRexEngine
                     Http.Timeout = Timeout;
                     Http.ReadWriteTimeout = Timeout;
                     Http.Proxy = null;
+                    Http.KeepAlive = false;
                     Http.ContentLength = Body.Length;
                     using (Stream ReqStream = Http.GetRequestStream())
                     {
