@@ -68,8 +68,8 @@ namespace Tests
                 Assert.Same(OnImage, WiFi.Image);
 
                 Gui.Click(Ctl<PictureBox>(Form, "m_PicBoxAutoManual"));
-                Assert.True(Gui.Pump(delegate { return Svc.Info.ManualState; }, 15000);
-                Assert.True(Gui.Pump(delegate { return Ctl<MenuItem>(Form, "m_MenuItmAutoManual").Text == "Auto Mode"; }, 15000);
+                Assert.True(Gui.Pump(delegate { return Svc.Info.ManualState; }, 15000));
+                Assert.True(Gui.Pump(delegate { return Ctl<MenuItem>(Form, "m_MenuItmAutoManual").Text == "Auto Mode"; }, 15000));
                 Ctl<MenuItem>(Form, "m_MenuItmAutoManual").PerformClick();
                 Assert.True(Gui.Pump(delegate { return Svc.Info.AutoState; }, 15000));
 
