@@ -146,6 +146,10 @@ namespace Tests
                 Assert.Equal(Before, Log.Items.Count);
                 Assert.EndsWith("-Service: line " + (1001 - Before), (string)Log.Items[0]);
 
+                // A round that joins nothing says so.
+                Svc.WriteDevices("adapter WLAN1 00-0A-0B-0C-0D-0E\nap Garage 00-21-22-23-24-28 -85 open none\n");
+                Assert.True(Gui.Pump(delegate { return Lines(Log).Contains("-Service: Automatic connection failed\n"); }, 15000));
+
                 Form.Close();
             }
         }

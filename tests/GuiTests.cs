@@ -37,14 +37,32 @@ namespace Tests
                 ListView List = Ctl<ListView>(Form, "m_APListView");
                 Assert.Equal(1, Ctl<TabControl>(Form, "m_TabControl").SelectedIndex);
                 Assert.Equal("Cafe:Connected Station:Open Home:Locked", Gui.Spots(List));
-                Assert.Equal((int)1, List.Items[0].ImageIndex);
                 Assert.Contains("Connected to Cafe, signal Strong", Ctl<Label>(Form, "m_LabelSignal").Text);
-                Assert.Equal("3 spots, 2 open, 1 locked, 1 online", Ctl<Label>(Form, "m_LabelTotalAP").Text);
+                // The lists and totals of the round come with the scan that follows the join.
+                Gui.Shows(Ctl<Label>(Form, "m_LabelTotalAP"), "3 spots, 2 open, 1 locked, 1 online");
+                Assert.Equal((int)1, List.Items[0].ImageIndex);
                 Gui.Shows(Ctl<Label>(Form, "m_LabelSrvrData"), "1 TelteRex users on this spot");
 
                 Svc.WriteDevices(Service.Devices + "ap Park 00-11-22-33-44-99 -80 open internet\n");
                 Assert.True(Gui.Pump(delegate { return List.Items.Count == 4; }, 10000));
                 Assert.Contains("4 spots", Ctl<Label>(Form, "m_LabelTotalAP").Text);
+                Form.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoRoundThatJoinsNothingEndsOnItsOutcome()
+        {
+            using (Service Svc = new Service("adapter WLAN7 00-1A-2B-3C-4D-5E\nap Office 00-21-22-23-24-26 -58 locked hunter2 internet\n" +
+                "ap Garage 00-21-22-23-24-28 -85 open none\n", false))
+            {
+                TelteRexPPCForm Form = new TelteRexPPCForm();
+                Form.Show();
+                Label Status = Ctl<Label>(Form, "m_LabelStatus");
+                Gui.Shows(Status, "No spot could be joined");
+                // The round's last event, SeekModeDone, takes the work picture away.
+                Assert.True(Gui.Pump(delegate { return Ctl<PictureBox>(Form, "m_pictureBoxWorkBitMap").Image == null; }, 10000));
+                Assert.Equal("No spot could be joined", Status.Text);
                 Form.Close();
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -92,11 +93,12 @@ namespace Tests
                 Assert.Equal("Station", Svc.Info.ConnectedSSID);
                 Assert.Contains("Station+cp", Svc.ConList());
 
-                // Nothing left to join.
+                // Nothing left to join: the round's events come in the order the engine set them.
                 Svc.ClearCalls();
                 Svc.WriteDevices("adapter WLAN1 00-0A-0B-0C-0D-0E\nap Dead 00-11-22-33-44-88 -40 open none\n");
                 Assert.True(Svc.Saw("AutomaticConFailed"));
-                Assert.True(Svc.Saw("WiFiAssociated Dead"));
+                List<string> Round = Svc.Calls.FindAll(delegate (string Call) { return Call.EndsWith(" Dead") || Call == "AutomaticConFailed"; });
+                Assert.Equal("TryingToConnect Dead|WiFiAssociated Dead|INetTest Dead|AutomaticConFailed", string.Join("|", Round.ToArray()));
                 Assert.Equal(string.Empty, Svc.Info.ConnectedSSID);
                 Assert.Equal(1, Svc.Info.TotalAPNum);
             }

@@ -115,7 +115,6 @@ namespace TelteRexEngine
             m_Regkey.SetValue("WiFiState", WiFiImpl.RadioOn ? 1 : 0, RegistryValueKind.DWord);
             m_Regkey.SetValue("ConnectedSSID", string.Empty, RegistryValueKind.String);
             SetMode(AutoMode);
-            m_NextCycle = DateTime.Now;
             Log.EngineLog("Engine started, adapter {0} {1}", WiFiImpl.AdapterName, WiFiImpl.AdapterMac);
         }
         #endregion
@@ -175,7 +174,6 @@ namespace TelteRexEngine
                     break;
                 case Requests.SetAutoMode:
                     SetMode(true);
-                    m_NextCycle = DateTime.Now;
                     break;
                 case Requests.SetManualMode:
                     SetMode(false);
@@ -384,10 +382,14 @@ namespace TelteRexEngine
             get { return (int)m_Regkey.GetValue("AutoState", 1) == 1; }
         }
 
+        /// <summary>
+        /// The scan that follows at once shows the windows the new mode.
+        /// </summary>
         private void SetMode(bool _Auto)
         {
             m_Regkey.SetValue("AutoState", _Auto ? 1 : 0, RegistryValueKind.DWord);
             m_Regkey.SetValue("ManualState", _Auto ? 0 : 1, RegistryValueKind.DWord);
+            m_NextCycle = DateTime.Now;
         }
 
         private void SetRadio(bool _On)
@@ -457,9 +459,14 @@ namespace TelteRexEngine
             }
             WriteLists();
             if (Joined)
+            {
                 m_Cmm.ReportConnect(m_Joined);
+            }
             else
+            {
+                Log.EngineLog("Automatic connection failed");
                 SetStatus("AutomaticConFailed", null);
+            }
             SetStatus("SeekModeDone", null);
         }
 

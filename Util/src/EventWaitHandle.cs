@@ -13,17 +13,21 @@ namespace Util
 
     /// <summary>
     /// A named event shared by every process of the install, as Windows CE named events are:
-    /// each set event is a file in the data folder's Events folder. Set makes the file; a wait
-    /// on an auto-reset event takes it (an atomic rename, so one waiter alone wins), polling a
-    /// few times a second. Handle indexes a table that WaitAny reads.
+    /// each set event is a file in the data folder's Events folder. Set makes the file, holding
+    /// the time it was set; a wait on an auto-reset event takes it (an atomic rename, so one
+    /// waiter alone wins), polling a few times a second. Of the events set, a wait takes the one
+    /// set first, so a waiter sees them in the order they were set. Handle indexes a table that
+    /// WaitAny reads.
     /// </summary>
     public class EventWaitHandle
     {
         public const int WaitTimeout = 258;
         private const int PollInterval = 100;
         private const string EventsFolder = "Events";
+        private const long NotSet = -1;
 
         private static ArrayList m_Table = new ArrayList();
+        private static long m_LastStamp;
 
         private string m_Path;
         private EventResetMode m_Mode;
@@ -55,10 +59,14 @@ namespace Util
         {
             try
             {
-                if (!File.Exists(m_Path))
+                // Set again before it is taken, it stands behind the events set since.
+                long Stamp;
+                lock (m_Table)
                 {
-                    File.WriteAllBytes(m_Path, new byte[0]);
+                    m_LastStamp = Math.Max(m_LastStamp + 1, DateTime.UtcNow.Ticks);
+                    Stamp = m_LastStamp;
                 }
+                File.WriteAllText(m_Path, Stamp.ToString());
                 return true;
             }
             catch (IOException)
@@ -98,6 +106,24 @@ namespace Util
         }
 
         /// <summary>
+        /// When the event was set, or NotSet; one being written this moment counts as set last.
+        /// </summary>
+        private long SetTime()
+        {
+            if (!File.Exists(m_Path))
+                return NotSet;
+            try
+            {
+                long Stamp;
+                return long.TryParse(File.ReadAllText(m_Path), out Stamp) ? Stamp : long.MaxValue;
+            }
+            catch (IOException)
+            {
+                return NotSet;
+            }
+        }
+
+        /// <summary>
         /// Whether the event is set; an auto-reset event is taken by the one caller that sees it.
         /// </summary>
         private bool TryTake()
@@ -106,16 +132,22 @@ namespace Util
                 return false;
             if (m_Mode == EventResetMode.ManualReset)
                 return true;
+            // Replace renames in one step; Mono's File.Move links, then unlinks, so that two
+            // takers could both win.
             string Taken = m_Path + "." + Guid.NewGuid().ToString("N");
             try
             {
-                File.Move(m_Path, Taken);
-                File.Delete(Taken);
+                File.WriteAllBytes(Taken, new byte[0]);
+                File.Replace(m_Path, Taken, null);
                 return true;
             }
             catch (IOException)
             {
                 return false;
+            }
+            finally
+            {
+                File.Delete(Taken);
             }
         }
 
@@ -125,7 +157,7 @@ namespace Util
         }
 
         /// <summary>
-        /// The index of the first of the events that is set, or WaitTimeout.
+        /// The index of the event that was set first of those set, or WaitTimeout.
         /// </summary>
         public static int WaitAny(IntPtr[] _Handles, int _Millisecs)
         {
@@ -138,12 +170,26 @@ namespace Util
                 }
             }
             DateTime End = DateTime.Now.AddMilliseconds(_Millisecs);
+            long[] Stamps = new long[Events.Length];
             while (true)
             {
                 for (int i = 0; i < Events.Length; i++)
                 {
-                    if (Events[i].TryTake())
-                        return i;
+                    Stamps[i] = Events[i].SetTime();
+                }
+                while (true)
+                {
+                    int First = -1;
+                    for (int i = 0; i < Events.Length; i++)
+                    {
+                        if (Stamps[i] != NotSet && (First == -1 || Stamps[i] < Stamps[First]))
+                            First = i;
+                    }
+                    if (First == -1)
+                        break;
+                    if (Events[First].TryTake())
+                        return First;
+                    Stamps[First] = NotSet;
                 }
                 if (_Millisecs != Timeout.Infinite && DateTime.Now >= End)
                     return WaitTimeout;
