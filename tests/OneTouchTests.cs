@@ -176,7 +176,12 @@ namespace Tests
                 Form.Close();
             }
 
-            OTApp Gone = new OTApp("Chess", Exe);
+            // A web address added in the chooser goes on to the panel as the host hands it on.
+            OpenSaveDlg Chooser = Open();
+            Gui.Get<TextBox>(Chooser, "TextBoxUrl").Text = "maps";
+            Gui.Raise(Gui.Get<Button>(Chooser, "ButtonAdd"), "OnClick", EventArgs.Empty);
+            Chooser.StopAllThreads();
+            OTApp Gone = new OTApp(Chooser.UrlName, Chooser.UrlAddr);
             AppOptionsPanel Del = new AppOptionsPanel();
             ControlForm DelForm = new ControlForm(Del, "Options");
             Del.Update(Gone, DelForm.DoneBtn);
@@ -186,6 +191,8 @@ namespace Tests
             Gui.Get<Button>(Del, "m_btnDel").PerformClick();
             Assert.True(Gone.IsEmpty);
             Assert.True(Done);
+            Del.Save();
+            Assert.Equal("http://www.maps.com", Gone.LnkFullPath);
         }
     }
 }

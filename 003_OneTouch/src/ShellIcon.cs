@@ -6,19 +6,20 @@ namespace OneTouch
     public class ShellIcon
     {
         /// <summary>
-        /// The icon the shell shows for the file, at 32x32; null when the file has none.
+        /// The icon the shell shows for the file, at 32x32; what is no file, such as a web
+        /// address, gets the shell's generic icon.
         /// </summary>
         public static Icon GetAdjustedIcon(string _FileName)
         {
+            Icon Ic = null;
             try
             {
-                Icon Ic = Icon.ExtractAssociatedIcon(_FileName);
-                return Ic == null ? null : new Icon(Ic, 32, 32);
+                Ic = Icon.ExtractAssociatedIcon(_FileName);
             }
             catch (Exception)
             {
-                return null;
             }
+            return new Icon(Ic == null ? SystemIcons.WinLogo : Ic, 32, 32);
         }
     }
 }
