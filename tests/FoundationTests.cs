@@ -83,6 +83,10 @@ namespace Tests
             Req.Req = new CCMP_IE_TopologyReqV3[] { Ap };
             TopologyServiceRequest Back = (TopologyServiceRequest)ServiceCodec.DecodeRequest("topology", ServiceCodec.EncodeRequest(Req));
             Assert.Equal("00-11-22-33-44-55", Back.Req[0].MacAddr.ToString());
+            // The address sent and the one decoded are one key.
+            System.Collections.Hashtable Users = new System.Collections.Hashtable();
+            Users[Ap.MacAddr] = 1;
+            Assert.True(Users.ContainsKey(Back.Req[0].MacAddr));
 
             TopologyServiceResponse Rsp = new TopologyServiceResponse();
             Rsp.Rsp = new CCMP_IE_TopologyRspV3[] { new CCMP_IE_TopologyRspV3() };
@@ -179,7 +183,11 @@ namespace Tests
             Requests.ManualConnect("00-11-22-33-44-55", "key");
             Waiter.WaitForExit(10000);
             Assert.Equal(0, Waiter.ExitCode);
-            Assert.Equal("key", Registry.CurrentUser.CreateSubKey(@"Software\PelbeVik").GetValue("Password", null));
+            // The keys are kept sealed for this user, not as typed.
+            Requests.LoginToServer("dana", "pass1");
+            RegistryKey Key = Registry.CurrentUser.CreateSubKey(@"Software\PelbeVik");
+            Assert.NotEqual("key", Key.GetValue("Password", null));
+            Assert.NotEqual("pass1", Key.GetValue("UserPassword", null));
         }
 
         private class WiFiEventsLog : IWiFiEvents

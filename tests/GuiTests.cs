@@ -125,6 +125,11 @@ namespace Tests
 
                 // Connect and Disconnect, through the context menu.
                 Label Status = Ctl<Label>(Form, "m_LabelStatus");
+                // Opening the Actions menu leaves the joined spot alone.
+                Gui.SelectSpot(List, "Cafe");
+                Status.Text = string.Empty;
+                Ctl<MenuItem>(Form, "m_MenuItemActions").PerformClick();
+                Assert.Equal(string.Empty, Status.Text);
                 Ctl<MenuItem>(Form, "m_MenuItmAutoManual").PerformClick();
                 Gui.SelectSpot(List, "Station");
                 ContextMenu Context = Ctl<ContextMenu>(Form, "m_APListMenu");
@@ -289,6 +294,10 @@ namespace Tests
                 Assert.Equal("Station:Open Home:Locked Cafe:Connected", Gui.Spots(List));
 
                 Ctl<MenuItem>(Form, "m_MenuItmAutoManual").PerformClick();
+                Gui.SelectSpot(List, "Cafe");
+                Status.Text = string.Empty;
+                Ctl<MenuItem>(Form, "m_MenuItemActions").PerformClick();
+                Assert.Equal(string.Empty, Status.Text);
                 Gui.SelectSpot(List, "Station");
                 Gui.Raise(List, "OnKeyDown", new KeyEventArgs(Keys.Select));
                 Gui.Shows(Status, "Connected to Station");
@@ -306,9 +315,17 @@ namespace Tests
                 Assert.True(Ctl<Panel>(Form, "m_PnlSrvrLogin").Visible);
                 Gui.Click(Ctl<SmrtPhnBtn>(Form, "m_LblAccept"));
                 Gui.Shows(Home.LabelSrvrData, "Logged in as guest");
+                Ctl<MenuItem>(Form, "m_MenuItmSrvrLogin").PerformClick();
+                Ctl<TextBox>(Form, "m_TxtBxUser").Text = "dana";
+                Ctl<TextBox>(Form, "m_TxtBxPswd").Text = "pass1";
+                Ctl<MenuItem>(Form, "m_MenuItmSrvrAccept").PerformClick();
+                Gui.Shows(Home.LabelSrvrData, "Logged in as dana");
 
                 Ctl<MenuItem>(Form, "m_MenuItmHomeTab").PerformClick();
                 Assert.True(Ctl<MenuItem>(Form, "m_MenuItmHomeTab").Checked);
+                // The tab's focus goes to its link, and taps still reach the other controls.
+                Gui.Raise(Home, "OnGotFocus", EventArgs.Empty);
+                Assert.False(Home.LabelViewSpots.Capture);
                 Gui.Answer(typeof(SmrtPhnAbout), delegate (Form Dlg)
                 {
                     Assert.Equal("WLAN1", ((SmrtPhnAbout)Dlg).LabelCard.Text);

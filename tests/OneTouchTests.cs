@@ -53,6 +53,13 @@ namespace Tests
                 Assert.EndsWith("/Games/Chess.exe", Dlg.SelectedFilePath.Replace('\\', '/'));
                 Assert.True(File.Exists(Dlg.SelectedFilePath));
                 Dlg.StopAllThreads();
+
+                // Stopped while its items wait for the UI thread, the worker ends.
+                OpenSaveDlg Busy = new OpenSaveDlg();
+                System.Threading.Thread Worker = Gui.Get<System.Threading.Thread>(Busy, "m_FillListThread");
+                Assert.True(Env.WaitFor(delegate { return (Worker.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0; }, 10000));
+                Busy.StopAllThreads();
+                Assert.True(Worker.Join(10000));
             }
             finally
             {

@@ -790,7 +790,7 @@ namespace MeldeNia
             m_MenuItmSrvrLogin.Click += new EventHandler(Login_Click);
             m_MenuItmSrvrAccept.Click += new EventHandler(Accept_Click);
             m_MenuItmRefresh.Click += new EventHandler(Refresh_Click);
-            m_MenuItemActions.Click += new EventHandler(OnConnect);
+            m_MenuItemConnectAP.Click += new EventHandler(OnConnect);
             m_MenuItemQuit.Click += new EventHandler(OnQuit);
             m_MenuItemClose.Click += new EventHandler(OnClose);
             m_MenuItemAbout.Click += new EventHandler(OnAbout);

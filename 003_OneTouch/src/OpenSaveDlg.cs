@@ -167,22 +167,26 @@ namespace OneTouch
         }
         public int GetImageIndex(string _FileName)
         {
-            // Each distinct file loads its icon once; later calls reuse the cached index.
-            if (m_FileToImgIdx.ContainsKey(_FileName.ToUpper()))
-                return m_FileToImgIdx[_FileName.ToUpper()];
-
-            Icon ic = ShellIcon.GetAdjustedIcon(_FileName);
-
-            // With no icon the file falls back to index 0, the image loaded from resources.
-            int newImgIdx = 0;
-            if (ic != null)
+            // The list's worker and the tree on the UI thread both come here, one at a time.
+            lock (m_FileToImgIdx)
             {
-                m_TreeImgList.Images.Add(ic);
-                newImgIdx = m_TreeImgList.Images.Count - 1;
-            }
+                // Each distinct file loads its icon once; later calls reuse the cached index.
+                if (m_FileToImgIdx.ContainsKey(_FileName.ToUpper()))
+                    return m_FileToImgIdx[_FileName.ToUpper()];
 
-            m_FileToImgIdx[_FileName.ToUpper()] = newImgIdx;
-            return newImgIdx;
+                Icon ic = ShellIcon.GetAdjustedIcon(_FileName);
+
+                // With no icon the file falls back to index 0, the image loaded from resources.
+                int newImgIdx = 0;
+                if (ic != null)
+                {
+                    m_TreeImgList.Images.Add(ic);
+                    newImgIdx = m_TreeImgList.Images.Count - 1;
+                }
+
+                m_FileToImgIdx[_FileName.ToUpper()] = newImgIdx;
+                return newImgIdx;
+            }
         }
 
         #region Event handlers
@@ -295,9 +299,12 @@ namespace OneTouch
             finally
             {
                 // Every FillList call, including each recursive one, sends a null item, so
-                // ResumeLayout runs once per folder visited, even after an error.
-                this.Invoke(m_AddObjectToListFunc,
-                            new object[2] { m_AppsList, null });
+                // ResumeLayout runs once per folder visited, even after an error. It is posted,
+                // not waited for, as the UI thread may be the one stopping this thread; and not
+                // sent to a disposed dialog.
+                if (!IsDisposed)
+                    this.BeginInvoke(m_AddObjectToListFunc,
+                                new object[2] { m_AppsList, null });
             }
         }
 
@@ -347,7 +354,8 @@ namespace OneTouch
             {
                 m_UrlAdded = true;
                 m_UrlAddr = TextBoxUrl.Text;
-                if (m_UrlAddr.IndexOf("www.") == -1)
+                // Only a bare name, with no domain or scheme, is made into a web address.
+                if (m_UrlAddr.IndexOf('.') == -1 && m_UrlAddr.IndexOf("://") == -1)
                 {
                     m_UrlName = m_UrlAddr;
                     m_UrlAddr = "http://www." + m_UrlAddr + ".com";

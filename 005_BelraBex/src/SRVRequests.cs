@@ -133,7 +133,7 @@ namespace BelraBex
         {
             Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(m_GloabalClientID);
             regkey.SetValue("MacAddr", _MacAddrStr, Microsoft.Win32.RegistryValueKind.String);
-            regkey.SetValue("Password", _Password, Microsoft.Win32.RegistryValueKind.String);
+            regkey.SetValue("Password", Globals.ProtectSecret(_Password), Microsoft.Win32.RegistryValueKind.String);
             regkey.Close();
             m_ReqEvents[(int)RequestEventsTypes.ManualConnect].Set();
         }
@@ -147,7 +147,7 @@ namespace BelraBex
         {
             Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(m_GloabalClientID);
             regkey.SetValue("UserName", _UserName, Microsoft.Win32.RegistryValueKind.String);
-            regkey.SetValue("UserPassword", _Password, Microsoft.Win32.RegistryValueKind.String);
+            regkey.SetValue("UserPassword", Globals.ProtectSecret(_Password), Microsoft.Win32.RegistryValueKind.String);
             regkey.Close();
             m_ReqEvents[(int)RequestEventsTypes.LoginToServer].Set();
         }

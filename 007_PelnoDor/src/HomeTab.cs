@@ -162,12 +162,11 @@ namespace PelnoDor
 		}
 
 		/// <summary>
-		/// Setting Capture routes pointer input to the "View spots" link each time the tab gains
-		/// focus.
+		/// The "View spots" link takes the focus each time the tab gains it.
 		/// </summary>
 		private void HomeTab_GotFocus(object sender, EventArgs e)
 		{
-			m_LabelViewSpots.Capture = true;
+			m_LabelViewSpots.Focus();
 		}
 
 		/// <summary>

@@ -155,12 +155,11 @@ namespace PelnoDor
             m_MenuItmWiFiOnOff.Click += new EventHandler(WiFiOnOff_Click);
             m_MenuItmAutoManual.Click += new EventHandler(AutoManual_Click);
             m_MenuItmSrvrLogin.Click += new EventHandler(Login_Click);
-            m_MenuItmSrvrAccept.Click += new EventHandler(Accept_Click);
             m_MenuItmRefresh.Click += new EventHandler(Refresh_Click);
 
             // Events for general controls and form
 
-            m_MenuItemActions.Click += new EventHandler(OnConnect);
+            m_MenuItemConnectAP.Click += new EventHandler(OnConnect);
             m_MenuItemQuit.Click += new EventHandler(OnQuit);
             m_MenuItemClose.Click += new EventHandler(OnClose);
             m_MenuItemAbout.Click += new EventHandler(OnAbout);
@@ -192,7 +191,8 @@ namespace PelnoDor
 
         void APListView_KeyDown(object sender, KeyEventArgs e)
         {
-            // The Select key on the spot list makes the same connect call as the Actions soft key.
+            // The Select key on the spot list makes the same connect call as the Actions menu's
+            // Connect item.
             if (e.KeyData == Keys.Select)
             {
                 m_FormLogic.OnConnect();

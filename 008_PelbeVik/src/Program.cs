@@ -140,7 +140,7 @@ namespace PelbeVik
                                 ConvertRenToLnk(trg);
                             }
                             else
-                                ent.Delete();
+                                ent.Delete(true);
                         }
                         catch { }
                     }

@@ -182,7 +182,7 @@ namespace TelteRexEngine
                     ClearCache();
                     break;
                 case Requests.ManualConnect:
-                    ManualConnect((string)m_Regkey.GetValue("MacAddr", string.Empty), (string)m_Regkey.GetValue("Password", string.Empty));
+                    ManualConnect((string)m_Regkey.GetValue("MacAddr", string.Empty), Globals.UnprotectSecret((string)m_Regkey.GetValue("Password", string.Empty)));
                     break;
                 case Requests.ModeOfOperation:
                     m_NextCycle = DateTime.Now.AddMilliseconds(CycleTime);
@@ -191,7 +191,7 @@ namespace TelteRexEngine
                     BaseParams.ReloadParams();
                     break;
                 case Requests.LoginToServer:
-                    m_Cmm.Login((string)m_Regkey.GetValue("UserName", string.Empty), (string)m_Regkey.GetValue("UserPassword", string.Empty));
+                    m_Cmm.Login((string)m_Regkey.GetValue("UserName", string.Empty), Globals.UnprotectSecret((string)m_Regkey.GetValue("UserPassword", string.Empty)));
                     break;
                 case Requests.StartGPS:
                     Device.Gps.On = true;

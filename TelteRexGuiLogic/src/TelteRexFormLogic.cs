@@ -231,7 +231,6 @@ namespace TelteRexGuiLogic
             m_APListView.SelectedIndexChanged += new EventHandler(OnSelectedSpotChanged);
             m_BtnLogin.Click += new EventHandler(OnBtnLoginClick);
             m_BtnAccept.Click += new EventHandler(OnBtnAcceptClick);
-            m_MenuItemConnectAP.Click += new EventHandler(OnMenuItemConnectAPClick);
             m_MenuItemEnterKey.Click += new EventHandler(OnMenuItemEnterKeyClick);
             m_PnlSrvrLogin.Visible = false;
             m_BtnAccept.Visible = false;
@@ -628,11 +627,6 @@ namespace TelteRexGuiLogic
             {
                 Requests.ManualConnect(AP.MacAddrStr, string.Empty);
             }
-        }
-
-        private void OnMenuItemConnectAPClick(object sender, EventArgs e)
-        {
-            OnConnect();
         }
 
         private void OnMenuItemEnterKeyClick(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 
 namespace Util
@@ -92,6 +93,19 @@ namespace Util
                     return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// A secret as the registry keeps it: sealed for this user (DPAPI), in base 64.
+        /// </summary>
+        public static string ProtectSecret(string _Secret)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_Secret), null, DataProtectionScope.CurrentUser));
+        }
+
+        public static string UnprotectSecret(string _Sealed)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(_Sealed), null, DataProtectionScope.CurrentUser));
         }
         #endregion
 

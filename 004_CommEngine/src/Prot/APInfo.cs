@@ -34,8 +34,8 @@ namespace Prot
         }
 
         /// <summary>
-        /// Resets every field; the Verified and IsCP setters only raise their changed flags on a
-        /// real change, so the flags are cleared explicitly beforehand.
+        /// Resets every field; Verified and IsCP are cleared past their setters, which would raise
+        /// the changed flags again.
         /// </summary>
         public override void Clear()
         {
@@ -46,8 +46,8 @@ namespace Prot
             IsLastVerifiedChanged = false;
             IsLastCPChanged = false;
             SecondConAttempted = false;
-            Verified = false;
-            IsCP = false;
+            m_Verified = false;
+            m_IsCP = false;
             m_wasChkdInSuspend = false;
         }
 
@@ -60,14 +60,15 @@ namespace Prot
         }
         /// <summary>
         /// Copies the cached state but not the two changed flags, so pending change notices on this
-        /// record survive the update. Setting ConAttempted also overwrites SecondConAttempted with
-        /// the same value.
+        /// record survive the update. SecondConAttempted is copied after ConAttempted, whose setter
+        /// overwrites it.
         /// </summary>
         public void Update(APInfo _APInfo)
         {
             base.Update(_APInfo);
             Password = _APInfo.Password;
             ConAttempted = _APInfo.ConAttempted;
+            SecondConAttempted = _APInfo.SecondConAttempted;
             // Going through the setters means a differing Verified or IsCP raises this record's
             // changed flag.
             Verified = _APInfo.Verified;

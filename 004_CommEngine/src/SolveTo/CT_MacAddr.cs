@@ -77,20 +77,19 @@ namespace SolveTo
 			return false;
 		}
 		/// <summary>
-		/// Uses the array's reference hash, so two addresses with equal bytes can give different
-		/// hash codes.
+		/// Taken from the bytes, so two addresses with equal bytes give the same hash code.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return value == null ? 0 : value.GetHashCode();
+			return value == null ? 0 : BitConverter.ToString(value).GetHashCode();
 		}
 
 		/// <summary>
-		/// Gives dash-separated hex, for example "00-1A-2B-3C-4D-5E".
+		/// Gives dash-separated hex, for example "00-1A-2B-3C-4D-5E"; empty with no address.
 		/// </summary>
 		public override string ToString()
 		{
-			return BitConverter.ToString(this.value);
+			return this.value == null ? string.Empty : BitConverter.ToString(this.value);
 		}
 		#endregion
 		#region Members
