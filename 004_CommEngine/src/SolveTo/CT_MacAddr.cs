@@ -77,11 +77,12 @@ namespace SolveTo
 			return false;
 		}
 		/// <summary>
-		/// Taken from the bytes, so two addresses with equal bytes give the same hash code.
+		/// Taken from the text of the bytes, so two addresses with equal bytes give the same hash
+		/// code.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return value == null ? 0 : BitConverter.ToString(value).GetHashCode();
+			return ToString().GetHashCode();
 		}
 
 		/// <summary>
